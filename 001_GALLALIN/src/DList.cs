@@ -24,7 +24,7 @@ namespace GALLALIN
     // Create an empty list
     public DList()
     {
-      // The list is empty here, so the cursor starts as null.
+      // The list is empty here, so the cursor starts as null; the first push sets it to the head.
       current = Head(); // Create the list  with the head equal to the current
     }
 
@@ -65,6 +65,8 @@ namespace GALLALIN
       // The node is built unlinked; base.PushFront sets both of its links.
       DNode<T> newNode = new DNode<T>(null, value);
       base.PushFront(newNode); // set the new node to the head of the list
+      if (current == null)
+        current = Head(); // an unset cursor starts at the head
     }
 
     // Add a new node to the end of the list
@@ -72,6 +74,8 @@ namespace GALLALIN
     {
       DNode<T> newNode = new DNode<T>(null, value);
       base.PushBack(newNode); // set the new node to the tail of the list
+      if (current == null)
+        current = Head(); // an unset cursor starts at the head
     }
 
     // Remove a node from the front of the list

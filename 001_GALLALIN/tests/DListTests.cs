@@ -40,6 +40,26 @@ namespace GALLALIN
     }
 
     [Fact]
+    public void CursorStartsAtTheHeadAndStepsPastTheEnd()
+    {
+      DList<int> list = new DList<int>();
+      list.PushBack(5);
+      list.PushBack(6);
+      list.PushFront(4);
+      Assert.Equal(5, list.Value());
+      Assert.True(list.Next());
+      Assert.Equal(6, list.Value());
+      Assert.True(list.Prev());
+      Assert.Equal(5, list.Value());
+      list.Next();
+      Assert.True(list.Next());
+      Assert.Equal(0, list.Value());
+      Assert.False(list.Next());
+      list.PushBack(7);
+      Assert.Equal(4, list.Value());
+    }
+
+    [Fact]
     public void NodesLinkAtBothEndsAndSizeFollows()
     {
       DListImpl<int> list = new DListImpl<int>();
