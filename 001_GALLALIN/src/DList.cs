@@ -83,6 +83,8 @@ namespace GALLALIN
     {
       // An empty list makes base.PopFront return null, so this must only be called on a non-empty
       // list.
+      if (current == Head())
+        Next(); // a cursor on the head moves off the node being popped
       return base.PopFront().value; //Sets the head node to the next node
     }
 
@@ -90,6 +92,8 @@ namespace GALLALIN
     public new T PopBack()
     {
       // The same non-empty precondition applies as for PopFront.
+      if (current == Tail())
+        Prev(); // a cursor on the tail moves off the node being popped
       return base.PopBack().value;  //Sets the tail node to the previous node
     }
   }

@@ -57,6 +57,12 @@ namespace GALLALIN
       Assert.False(list.Next());
       list.PushBack(7);
       Assert.Equal(4, list.Value());
+      Assert.Equal(4, list.PopFront());
+      Assert.Equal(5, list.Value());
+      list.Next();
+      list.Next();
+      Assert.Equal(7, list.PopBack());
+      Assert.Equal(6, list.Value());
     }
 
     [Fact]
