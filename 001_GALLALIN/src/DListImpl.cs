@@ -44,8 +44,7 @@ namespace GALLALIN
       // Starting from the head list will iterate through until it reaches the last node
       while (current != null)
       {
-        T val = current.value; //set the value of the current node to a variable
-        yield return val;
+        yield return current.value;
         current = current.next;
         // the yield statement will allow the foreach to return a value for the IEnumerator
       }
