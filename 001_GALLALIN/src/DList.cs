@@ -6,8 +6,8 @@
  * 1) bool Next();
  * 2) bool Prev();
  * 3) T Value();
- * 4) new void PushFront(T value);
- * 5) new void PushBack(T value);
+ * 4) void PushFront(T value);
+ * 5) void PushBack(T value);
  * 6) new T PopFront();
  * 7) new T PopBack();
  * ===================================================================*/
@@ -60,7 +60,7 @@ namespace GALLALIN
     }
 
     // Add a new node to the front of the list
-    public new void PushFront(T value)
+    public void PushFront(T value)
     {
       // The node is built unlinked; base.PushFront sets both of its links.
       DNode<T> newNode = new DNode<T>(null, value);
@@ -70,7 +70,7 @@ namespace GALLALIN
     }
 
     // Add a new node to the end of the list
-    public new void PushBack(T value)
+    public void PushBack(T value)
     {
       DNode<T> newNode = new DNode<T>(null, value);
       base.PushBack(newNode); // set the new node to the tail of the list
